@@ -1,0 +1,6 @@
+using System.Collections.Generic;
+
+class StringSwitchTable
+{
+    internal static System.Collections.Generic.Dictionary<string, int> Indices;
+}
