@@ -285,6 +285,7 @@ namespace FatawaeRazaviya.UserInterface
             // mItFirst
             // 
             this.mItFirst.Index = 0;
+            this.mItFirst.Name = "mItFirst";
             this.mItFirst.Shortcut = System.Windows.Forms.Shortcut.AltUpArrow;
             this.mItFirst.Text = "First";
             this.mItFirst.Click += new System.EventHandler(this.mItAddBook_Click);
@@ -292,6 +293,7 @@ namespace FatawaeRazaviya.UserInterface
             // mItPrevios
             // 
             this.mItPrevios.Index = 1;
+            this.mItPrevios.Name = "mItPrevios";
             this.mItPrevios.Shortcut = System.Windows.Forms.Shortcut.AltLeftArrow;
             this.mItPrevios.Text = "Previous";
             this.mItPrevios.Click += new System.EventHandler(this.mItAddBook_Click);
@@ -299,6 +301,7 @@ namespace FatawaeRazaviya.UserInterface
             // mItNext
             // 
             this.mItNext.Index = 2;
+            this.mItNext.Name = "mItNext";
             this.mItNext.Shortcut = System.Windows.Forms.Shortcut.AltRightArrow;
             this.mItNext.Text = "Next ";
             this.mItNext.Click += new System.EventHandler(this.mItAddBook_Click);
@@ -306,6 +309,7 @@ namespace FatawaeRazaviya.UserInterface
             // mItLast
             // 
             this.mItLast.Index = 3;
+            this.mItLast.Name = "mItLast";
             this.mItLast.Shortcut = System.Windows.Forms.Shortcut.AltDownArrow;
             this.mItLast.Text = "Last";
             this.mItLast.Click += new System.EventHandler(this.mItAddBook_Click);
@@ -321,12 +325,14 @@ namespace FatawaeRazaviya.UserInterface
             // mItCloseAllBooks
             // 
             this.mItCloseAllBooks.Index = 0;
+            this.mItCloseAllBooks.Name = "mItCloseAllBooks";
             this.mItCloseAllBooks.Text = "C&lose All Books";
             this.mItCloseAllBooks.Click += new System.EventHandler(this.mItAddBook_Click);
             // 
             // mItSeparatorBooks
             // 
             this.mItSeparatorBooks.Index = 1;
+            this.mItSeparatorBooks.Name = "mItSeparatorBooks";
             this.mItSeparatorBooks.Text = "-";
             // 
             // btnSearch

@@ -17,14 +17,16 @@ namespace FatawaeRazaviya.BusinessFecade.Classes
         }
 
         /// <summary>
-        /// Runs Query and returns all of its rows in a DataTable named tableName.
+        /// Runs Query and returns all of its rows in a DataTable named tableName. The values fill
+        /// the query's ? marks in order.
         /// </summary>
-        protected DataTable SelectTable(string Query, string tableName)
+        protected DataTable SelectTable(string Query, string tableName, params object[] values)
         {
             try
             {
                 ObjclsConnection.mCommand = new OleDbCommand();
                 ObjclsConnection.mCommand.CommandText = Query;
+                foreach (object value in values) ObjclsConnection.mCommand.Parameters.AddWithValue("?", value);
                 ObjclsConnection.mCommand.CommandType = CommandType.Text;
 
                 ObjclsConnection.mCommand.Connection = ObjclsConnection.mConnection;
