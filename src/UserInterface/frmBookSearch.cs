@@ -477,6 +477,8 @@ namespace FatawaeRazaviya.UserInterface
 
             #region Creation of Objects
 
+            // A new form starts in Content mode, whatever an earlier one was left in.
+            clsParameters.searchTopic = rdbTopic.Checked;
             clsBook = new clsBook(ObjclsConnection);
             clsBookCategory = new clsBookCategory(ObjclsConnection);
             clsBookSearch = new clsBookSearch(ObjclsConnection);
