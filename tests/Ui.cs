@@ -22,6 +22,7 @@ namespace BookReader.Tests
     public static class Ui
     {
         private static readonly BlockingCollection<Action> work = new BlockingCollection<Action>();
+        private static readonly List<System.Windows.Forms.Timer> answerers = new List<System.Windows.Forms.Timer>();
         /// <summary>
         /// The copy of the program's folder that clsParameters.ApplicationPath points at.
         /// </summary>
@@ -61,6 +62,8 @@ namespace BookReader.Tests
                         if (!(form is frmMDI) && !form.IsDisposed && form.Visible) form.Close();
                     }
                     Pump(100);
+                    answerers.ForEach(timer => timer.Dispose());
+                    answerers.Clear();
                     done.Set();
                 }
             });
@@ -135,14 +138,17 @@ namespace BookReader.Tests
         {
             List<string> texts = new List<string>();
             Queue<object> queue = new Queue<object>(answers);
-            HashSet<Form> answered = new HashSet<Form>();
+            Form answered = null;
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
             timer.Interval = 50;
+            answerers.Add(timer);
             timer.Tick += (sender, e) =>
             {
-                Form form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible && !answered.Contains(f));
-                if (queue.Count == 0 || form == null) { if (queue.Count == 0) timer.Dispose(); return; }
-                answered.Add(form);
+                Form form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible);
+                if (queue.Count == 0) timer.Dispose();
+                // A window answered in the last tick may still be closing.
+                if (queue.Count == 0 || form == null || form == answered) { answered = null; return; }
+                answered = form;
                 object answer = queue.Dequeue();
                 if (answer is DialogResult)
                 {
@@ -151,7 +157,9 @@ namespace BookReader.Tests
                 }
                 else
                 {
-                    Find<Button>(form, (string)answer).PerformClick();
+                    // Clicked after this tick, since a click may open a window to answer.
+                    Button button = Find<Button>(form, (string)answer);
+                    form.BeginInvoke((Action)button.PerformClick);
                 }
             };
             timer.Start();
