@@ -77,6 +77,8 @@ namespace BookReader.Tests
             Ui.Run(() =>
             {
                 Assert.Equal(new[] { "Vol1.mdb/14/4/Note: the writer's remark.", "Vol2.mdb/23/3/The writer's note" }, Search(true, "writer's"));
+                // A search form opened again starts in Content mode.
+                frmBookSearch.GetInstance(null).Close();
                 Assert.Equal(new[] { "Vol2.mdb/23/3/The writer's note" }, Search(false, "writer's"));
             });
         }

@@ -38,6 +38,8 @@ namespace BookReader.Tests
             }
             File.Copy(output + "AccessDatabaseEngine_x64.exe", AppPath + "AccessDatabaseEngine_x64.exe");
             clsParameters.ApplicationPath = AppPath;
+            // A fault in an event handler fails the test instead of opening Mono's error dialog.
+            Application.SetUnhandledExceptionMode(UnhandledExceptionMode.ThrowException);
             Thread thread = new Thread(() => { foreach (Action action in work.GetConsumingEnumerable()) action(); });
             thread.SetApartmentState(ApartmentState.STA);
             thread.IsBackground = true;
@@ -53,19 +55,35 @@ namespace BookReader.Tests
             ManualResetEventSlim done = new ManualResetEventSlim();
             work.Add(() =>
             {
-                try { test(); }
-                catch (Exception ex) { error = ex; }
-                finally
+                // A window left unanswered fails the test instead of waiting for ever.
+                string unanswered = null;
+                System.Windows.Forms.Timer guard = new System.Windows.Forms.Timer();
+                guard.Interval = 8000;
+                guard.Tick += (sender, e) =>
                 {
-                    foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
+                    foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToArray())
                     {
-                        if (!(form is frmMDI) && !form.IsDisposed && form.Visible) form.Close();
+                        unanswered = form.Text + " " + form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(form);
+                        form.DialogResult = DialogResult.Cancel;
                     }
-                    Pump(100);
-                    answerers.ForEach(timer => timer.Dispose());
-                    answerers.Clear();
-                    done.Set();
+                };
+                guard.Start();
+                try
+                {
+                    try { test(); if (unanswered != null) throw new Exception("Unanswered window: " + unanswered); }
+                    finally
+                    {
+                        answerers.ForEach(timer => timer.Dispose());
+                        answerers.Clear();
+                        foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
+                        {
+                            if (!(form is frmMDI) && !form.IsDisposed && form.Visible) form.Close();
+                        }
+                        Pump(100);
+                    }
                 }
+                catch (Exception ex) { error = ex; }
+                finally { guard.Dispose(); done.Set(); }
             });
             done.Wait();
             if (error != null) ExceptionDispatchInfo.Capture(error).Throw();
