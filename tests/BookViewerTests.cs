@@ -104,6 +104,11 @@ namespace BookReader.Tests
             });
         }
 
+        private static string[] WindowList()
+        {
+            return Ui.Menu("Window").MenuItems.Cast<MenuItem>().Skip(2).Select(item => item.Text).ToArray();
+        }
+
         [Fact]
         public void TheWindowMenuListsNumbersAndClosesTheOpenWindows()
         {
@@ -111,23 +116,21 @@ namespace BookReader.Tests
             {
                 frmBookViewer first = Ui.OpenBook("جلد 1");
                 frmBookViewer second = Ui.OpenBook("جلد 2");
-                MenuItem window = Ui.Menu("Window");
-                Assert.Equal(new[] { "&1    Open Book", "&2    جلد 1", "&3    جلد 2" },
-                    window.MenuItems.Cast<MenuItem>().Skip(2).Select(item => item.Text));
+                Assert.Equal(new[] { "&1    Open Book", "&2    جلد 1", "&3    جلد 2" }, WindowList());
 
-                window.MenuItems[3].PerformClick();
+                Ui.Menu("Window", "2    جلد 1").PerformClick();
                 Ui.Pump(50);
+                Assert.Same(first, Ui.Main().ActiveMdiChild);
                 Assert.Equal(FormWindowState.Maximized, first.WindowState);
 
                 first.Close();
                 Ui.Pump(50);
-                Assert.Equal(new[] { "&1    Open Book", "&2    جلد 2" },
-                    window.MenuItems.Cast<MenuItem>().Skip(2).Select(item => item.Text));
+                Assert.Equal(new[] { "&1    Open Book", "&2    جلد 2" }, WindowList());
 
                 Ui.Menu("Window", "Close All Books").PerformClick();
                 Ui.Pump(50);
                 Assert.Empty(Ui.Main().MdiChildren);
-                Assert.Equal(2, window.MenuItems.Count);
+                Assert.Empty(WindowList());
             });
         }
     }

@@ -22,6 +22,7 @@ namespace BookReader.Tests
                 TreeNode author = tree.Nodes[0].Nodes.Cast<TreeNode>().Single();
                 Assert.Equal("مصنف اول", author.Text);
                 Assert.Equal(new[] { "جلد 1", "جلد 2" }, author.Nodes.Cast<TreeNode>().Select(node => node.Text));
+                Assert.True(tree.ShowNodeToolTips);
                 Assert.Equal("Sample volume two", author.Nodes[1].ToolTipText);
                 Assert.Equal("رسالہ", tree.Nodes[1].Nodes[0].Nodes[0].Text);
             });

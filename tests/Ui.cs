@@ -127,14 +127,17 @@ namespace BookReader.Tests
         }
 
         /// <summary>
-        /// The main menu's item at the given path of captions, "&amp;" and spaces aside.
+        /// The item at the given path of captions, "&amp;" and spaces aside, in the menu the main
+        /// window shows: under Mono, a maximized child's copy of the main menu. Each step opens
+        /// its menu, as a click would.
         /// </summary>
         public static MenuItem Menu(params string[] path)
         {
-            Menu menu = Main().Menu;
+            Menu menu = (Menu)typeof(Form).GetProperty("ActiveMenu", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Main());
             foreach (string caption in path)
             {
                 menu = menu.MenuItems.Cast<MenuItem>().First(item => item.Text.Replace("&", "").Trim() == caption);
+                typeof(MenuItem).GetMethod("OnPopup", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(menu, new object[] { EventArgs.Empty });
             }
             return (MenuItem)menu;
         }

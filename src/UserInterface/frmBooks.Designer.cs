@@ -59,6 +59,7 @@ namespace FatawaeRazaviya.UserInterface
             this.trvBooksView.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             this.trvBooksView.RightToLeftLayout = true;
             this.trvBooksView.SelectedImageIndex = 1;
+            this.trvBooksView.ShowNodeToolTips = true;
             this.trvBooksView.Size = new System.Drawing.Size(256, 335);
             this.trvBooksView.TabIndex = 0;
             this.trvBooksView.DoubleClick += new System.EventHandler(this.trvBooksView_DoubleClick);

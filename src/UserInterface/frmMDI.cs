@@ -321,6 +321,7 @@ namespace FatawaeRazaviya.UserInterface
             this.mItCloseAllBooks,
             this.mItSeparatorBooks});
             this.mItWindow.Text = "&Window";
+            this.mItWindow.Popup += new System.EventHandler(this.mItWindow_Popup);
             // 
             // mItCloseAllBooks
             // 
@@ -772,6 +773,11 @@ namespace FatawaeRazaviya.UserInterface
         /// </summary>
         private void mItAddBook_Click(object sender, EventArgs e)
         {            
+            // Under Mono a maximized child shows a copy of this menu whose items keep only their
+            // Text, so a copy's click stands for the item of the same Text.
+            foreach (MenuItem mItTop in this.mainMenu.MenuItems)
+                foreach (MenuItem mItem in mItTop.MenuItems)
+                    if (sender is MenuItem && mItem.Text.Equals(((MenuItem)sender).Text)) sender = mItem;
             if (sender.Equals(mItOpenBook) || sender.Equals(btnOpenBook))
             {
                 this.ShowMDIChildForm(frmBooks.GetInstance(ObjclsConnection));
@@ -860,6 +866,22 @@ namespace FatawaeRazaviya.UserInterface
                 this.GoToPageNo(3);
             }
             
+        }
+
+        /// <summary>
+        /// Under Mono a maximized child shows a copy of this menu, made when it was maximized, so
+        /// the copy's Window list is brought up to date as it opens.
+        /// </summary>
+        private void mItWindow_Popup(object sender, EventArgs e)
+        {
+            if (!sender.Equals(mItWindow))
+            {
+                ((MenuItem)sender).MenuItems.Clear();
+                foreach (MenuItem mItem in this.mItWindow.MenuItems)
+                {
+                    ((MenuItem)sender).MenuItems.Add(mItem.CloneMenu());
+                }
+            }
         }
 
         #region Check For 64 Bit OS
