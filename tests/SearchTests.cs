@@ -44,6 +44,9 @@ namespace BookReader.Tests
                 RichTextBox page = frmBookSearchViewer.GetInstance().rtxtSearchResult;
                 Assert.StartsWith("باب نماز", page.Text);
                 Assert.True(Highlighted(page, "نماز"));
+                Assert.Equal(Color.White, page.SelectionColor);
+                page.Select(page.Text.IndexOf("هذا"), 3);
+                Assert.Equal(FatawaeRazaviya.BusinessFecade.Classes.clsParameters.ArabicColor, page.SelectionColor);
             });
         }
 

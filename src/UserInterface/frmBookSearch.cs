@@ -658,6 +658,11 @@ namespace FatawaeRazaviya.UserInterface
                 }
             }
 
+            //Show ObjfrmBookSearchViewer
+            // Shown before its text is filled: under Mono a text box drops the colours given to
+            // its text before the window exists.
+            frmMDI.GetInstance().ShowMDIChildForm(ObjfrmBookSearchViewer);
+
             // With no matches the text pane is cleared. Otherwise it shows the first match.
             if (ObjfrmBookSearchViewer.lstVSearchResult.Items.Count <= 0)
             {
@@ -667,9 +672,6 @@ namespace FatawaeRazaviya.UserInterface
             {
                 ObjfrmBookSearchViewer.FillTextArea(ObjfrmBookSearchViewer.lstVSearchResult.Items[0]);
             }
-
-            //Show ObjfrmBookSearchViewer
-            frmMDI.GetInstance().ShowMDIChildForm(ObjfrmBookSearchViewer);
 
             Cursor.Current = Cursors.Default;
         }
