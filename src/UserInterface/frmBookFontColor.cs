@@ -444,7 +444,6 @@ namespace FatawaeRazaviya.UserInterface
             // 
             // frmBookFontColor
             // 
-            this.AutoScaleBaseSize = new System.Drawing.Size(5, 13);
             this.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(160)))), ((int)(((byte)(200)))), ((int)(((byte)(160)))));
             this.ClientSize = new System.Drawing.Size(664, 320);
             this.Controls.Add(this.lblArabic);
