@@ -19,7 +19,6 @@ namespace BookReader.Tests
         {
             Ui.Run(() =>
             {
-                clsParameters.BookTable.Clear();
                 frmBookViewer viewer = Ui.OpenBook("جلد 1");
                 RichTextBox text = viewer.rtxtPanWriter;
                 Assert.Equal("Page 1 of 4", Page(viewer));
@@ -41,7 +40,6 @@ namespace BookReader.Tests
         {
             Ui.Run(() =>
             {
-                clsParameters.BookTable.Clear();
                 frmBookViewer viewer = Ui.OpenBook("جلد 1");
                 Ui.Click(viewer, "btnPrevious");
                 Assert.Equal("Page 1 of 4", Page(viewer));
@@ -75,7 +73,6 @@ namespace BookReader.Tests
         {
             Ui.Run(() =>
             {
-                clsParameters.BookTable.Clear();
                 frmBookViewer viewer = Ui.OpenBook("جلد 1");
                 Ui.Find<ListBox>(viewer, "lstTopics").SelectedIndex = 2;
                 Assert.StartsWith("باب روزہ", viewer.rtxtPanWriter.Text);

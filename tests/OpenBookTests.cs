@@ -73,13 +73,16 @@ namespace BookReader.Tests
         [Fact]
         public void BooksOfACategoryAndTheMarkedRowsAreRead()
         {
-            clsParameters.DataBaseName = clsParameters.DataBaseCategory;
-            clsBook book = new clsBook(new clsConnection());
-            book.pCategoryId = 2;
-            Assert.Equal("Vol3.mdb", book.SelectBooks().Rows.Cast<System.Data.DataRow>().Single()[clsTables.BOOK_FILE_NAME]);
+            Ui.Run(() =>
+            {
+                clsParameters.DataBaseName = clsParameters.DataBaseCategory;
+                clsBook book = new clsBook(new clsConnection());
+                book.pCategoryId = 2;
+                Assert.Equal("Vol3.mdb", book.SelectBooks().Rows.Cast<System.Data.DataRow>().Single()[clsTables.BOOK_FILE_NAME]);
 
-            clsParameters.DataBaseName = "Vol2.mdb";
-            Assert.Equal("Vol2 sample", new clsBookViewer(new clsConnection()).SelectSecurityData().Rows[0][clsTables.CONTENTTEXT_DESC]);
+                clsParameters.DataBaseName = "Vol2.mdb";
+                Assert.Equal("Vol2 sample", new clsBookViewer(new clsConnection()).SelectSecurityData().Rows[0][clsTables.CONTENTTEXT_DESC]);
+            });
         }
     }
 }

@@ -58,7 +58,8 @@ namespace BookReader.Tests
                 string[] hits = Search(true, "نماز", "زکوۃ");
                 Assert.Equal(new[] { "Vol1.mdb/11/1", "Vol1.mdb/12/2", "Vol1.mdb/14/4", "Vol2.mdb/21/1", "Vol2.mdb/22/2" },
                     hits.Select(hit => hit.Substring(0, hit.LastIndexOf('/'))));
-                Assert.All(hits, hit => Assert.InRange(hit.Length - hit.LastIndexOf('/') - 1, 1, 50));
+                // The 78-character text of Vol1's page 4 is cut to 50.
+                Assert.EndsWith("/روزہ اور نماز کا نمونہ ذکر، جو یہاں صرف جانچ کے لئ", hits[2]);
 
                 frmBookSearchViewer results = frmBookSearchViewer.GetInstance();
                 results.lstVSearchResult.Items[4].Selected = true;

@@ -62,6 +62,45 @@ namespace BookReader.Tests
         }
 
         [Fact]
+        public void AFontNeedsAllThreePartsAndAnUnknownStyleIsRegular()
+        {
+            Ui.Run(() =>
+            {
+                clsParameters.DataBaseName = clsParameters.DataBaseCategory;
+                clsBookFontColor saved = new clsBookFontColor(new clsConnection());
+                try
+                {
+                    saved.pArabicColor = "Red";
+                    saved.pArabicFont = "DejaVu Sans";
+                    saved.pArabicFontStyle = "Bold";
+                    saved.pArabicFontSize = "";
+                    saved.pUrduFont = "DejaVu Sans";
+                    saved.pUrduFontStyle = "Bold, Italic";
+                    saved.pUrducFontSize = "20";
+                    saved.pHashiyaFont = "Nur's Font";
+                    saved.pHashiyaFontStyle = "Italic";
+                    saved.pHashiyaFontSize = "11";
+                    saved.DeleteFontColor();
+                    saved.SaveFontColor();
+                    Ui.Main().SetFontColor();
+
+                    Assert.Equal(Color.Red, clsParameters.ArabicColor);
+                    Assert.Same(clsParameters.DefaultArabicFont, clsParameters.ArabicFont);
+                    Assert.Equal(FontStyle.Regular, clsParameters.UrduFont.Style);
+                    Assert.Equal(20, clsParameters.UrduFont.Size);
+                    Assert.Equal(clsParameters.DefaultUrduColor, clsParameters.UrduColor);
+                    Assert.Equal(FontStyle.Italic, clsParameters.HashiyaFont.Style);
+                    Assert.Equal("Nur's Font", saved.SelectFontColor().Rows[0][clsTables.HASHIYA_FONT]);
+                }
+                finally
+                {
+                    saved.DeleteFontColor();
+                    Ui.Main().SetFontColor();
+                }
+            });
+        }
+
+        [Fact]
         public void TheDefaultsBringBackTheBuiltInLook()
         {
             Ui.Run(() =>

@@ -68,6 +68,8 @@ namespace BookReader.Tests
                     }
                 };
                 guard.Start();
+                // Each test starts with no book read before.
+                clsParameters.BookTable.Clear();
                 try
                 {
                     try { test(); if (unanswered != null) throw new Exception("Unanswered window: " + unanswered); }

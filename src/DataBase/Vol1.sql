@@ -23,7 +23,7 @@ INSERT INTO bi19 VALUES (7, 'تخریج: نمونہ حوالہ نمبر ایک',
 INSERT INTO bi19 VALUES (8, 'جواب کا دوسرا حصہ، اگلے صفحے پر۔', 3, '2');
 INSERT INTO bi19 VALUES (9, 'حاشیہ: نمونہ وضاحت', 3, '4');
 INSERT INTO bi19 VALUES (10, 'باب روزہ', 4, '5');
-INSERT INTO bi19 VALUES (11, 'روزہ اور نماز کا نمونہ ذکر۔', 4, '2');
+INSERT INTO bi19 VALUES (11, 'روزہ اور نماز کا نمونہ ذکر، جو یہاں صرف جانچ کے لئے لکھا گیا ایک لمبا جملہ ہے۔', 4, '2');
 INSERT INTO bi19 VALUES (12, 'Note: the writer''s remark.', 4, '4');
 -- The row whose type is EncodeString(Calrinia7), read by clsBookViewer.SelectSecurityData.
 INSERT INTO bi19 VALUES (13, 'Vol1 sample', 0, 'Q2FscmluaWE3');
