@@ -32,7 +32,7 @@ namespace System.Data.OleDb
             {
                 throw new FileNotFoundException("Could not find file '" + path + "'.", path);
             }
-            Inner = new SqliteConnection("Data Source=" + path + ";FailIfMissing=True");
+            Inner = new SqliteConnection("Data Source=" + path);
             Inner.Open();
         }
 

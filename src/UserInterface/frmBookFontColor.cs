@@ -516,26 +516,31 @@ namespace FatawaeRazaviya.UserInterface
             Font[] fonts = { clsParameters.ArabicFont, clsParameters.UrduFont, clsParameters.TakhreejFont, clsParameters.HashiyaFont, clsParameters.HeadingFont, clsParameters.QuraanFont };
             ColorConverter converter = new ColorConverter();
 
+            // The colour names and installed fonts are the same in every row, so they are read once.
+            System.Collections.Generic.List<string> colorNames = new System.Collections.Generic.List<string>();
+            foreach (KnownColor knownColor in Enum.GetValues(typeof(KnownColor)))
+            {
+                if (!Color.FromKnownColor(knownColor).IsSystemColor)
+                {
+                    colorNames.Add(knownColor.ToString());
+                }
+            }
+            System.Collections.Generic.List<string> fontNames = new System.Collections.Generic.List<string>();
+            foreach (FontFamily family in FontFamily.Families)
+            {
+                fontNames.Add(family.Name);
+            }
+
             for (int i = 0; i < 6; i++)
             {
-                foreach (KnownColor knownColor in Enum.GetValues(typeof(KnownColor)))
-                {
-                    if (!Color.FromKnownColor(knownColor).IsSystemColor)
-                    {
-                        colorBoxes[i].Items.Add(knownColor.ToString());
-                    }
-                }
-                foreach (FontFamily family in FontFamily.Families)
-                {
-                    fontBoxes[i].Items.Add(family.Name);
-                }
+                colorBoxes[i].Items.AddRange(colorNames.ToArray());
+                fontBoxes[i].Items.AddRange(fontNames.ToArray());
                 styleBoxes[i].Items.AddRange(FontStyles);
 
-                // A blank saved value shows the current one.
-                loadedColors[i] = dr != null && dr[codes[i, 0]].ToString().Length > 0 ? dr[codes[i, 0]].ToString() : converter.ConvertToString(colors[i]);
-                string fontName = dr != null && dr[codes[i, 1]].ToString().Length > 0 ? dr[codes[i, 1]].ToString() : fonts[i].Name;
-                string fontStyle = dr != null && dr[codes[i, 2]].ToString().Length > 0 ? dr[codes[i, 2]].ToString() : fonts[i].Style.ToString();
-                string fontSize = dr != null && dr[codes[i, 3]].ToString().Length > 0 ? dr[codes[i, 3]].ToString() : fonts[i].Size.ToString();
+                loadedColors[i] = SavedOr(dr, codes[i, 0], converter.ConvertToString(colors[i]));
+                string fontName = SavedOr(dr, codes[i, 1], fonts[i].Name);
+                string fontStyle = SavedOr(dr, codes[i, 2], fonts[i].Style.ToString());
+                string fontSize = SavedOr(dr, codes[i, 3], fonts[i].Size.ToString());
 
                 if (!colorBoxes[i].Items.Contains(loadedColors[i]))
                 {
@@ -624,6 +629,14 @@ namespace FatawaeRazaviya.UserInterface
         }
 
         #endregion
+
+        /// <summary>
+        /// The saved value of column code, or current where there is no row or the value is blank.
+        /// </summary>
+        private static string SavedOr(DataRow dr, string code, string current)
+        {
+            return dr != null && dr[code].ToString().Length > 0 ? dr[code].ToString() : current;
+        }
 
         /// <summary>
         /// "-1" for a colour left unchosen, which the colour setters ignore.
