@@ -1,3 +1,4 @@
+using System;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
@@ -129,6 +130,38 @@ namespace BookReader.Tests
                 Assert.Empty(Ui.Main().MdiChildren);
                 Assert.Empty(WindowList());
             });
+        }
+
+        [Fact]
+        public void ABookOpenedAfterClosingTwoOfFourGetsItsOwnWindowEntry()
+        {
+            Action remove = Ui.AddBook("Vol4.mdb", "");
+            try
+            {
+                Ui.Run(() =>
+                {
+                    frmBookViewer first = Ui.OpenBook("جلد 1");
+                    frmBookViewer second = Ui.OpenBook("جلد 2");
+                    Ui.OpenBook("رسالہ");
+                    Ui.OpenBook("Vol4.mdb");
+                    first.Close();
+                    second.Close();
+                    Ui.Pump(50);
+
+                    // The entries left still hold the keys that the next two numbers make.
+                    Ui.OpenBook("جلد 1");
+                    Assert.Equal(new[] { "&1    Open Book", "&2    رسالہ", "&3    Vol4.mdb", "&4    جلد 1" }, WindowList());
+
+                    // The numbers start again from 1 once every window is closed.
+                    Ui.Menu("Window", "Close All Books").PerformClick();
+                    Ui.OpenBook("جلد 2");
+                    Assert.Equal(new[] { "&1    Open Book", "&2    جلد 2" }, WindowList());
+                });
+            }
+            finally
+            {
+                remove();
+            }
         }
     }
 }

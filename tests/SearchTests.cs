@@ -1,3 +1,4 @@
+using System;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
@@ -73,6 +74,24 @@ namespace BookReader.Tests
                 results.rtxtSearchResult.ContextMenuStrip.Items["tsmItCopy"].PerformClick();
                 Assert.Equal("زکوۃ", Clipboard.GetText());
             });
+        }
+
+        [Fact]
+        public void APageIsNotTakenForAnotherBooksPageWhenTheirNamesRunTogether()
+        {
+            // "Copy.mdb" with page 12 and "Copy.mdb1" with page 2 both read "Copy.mdb12".
+            Action removeFirst = Ui.AddBook("Copy.mdb", "UPDATE bi19 SET bi193 = 12 WHERE bi193 = 2; UPDATE si92 SET bi193 = 12 WHERE bi193 = 2;");
+            Action removeSecond = Ui.AddBook("Copy.mdb1", "");
+            try
+            {
+                Ui.Run(() => Assert.Equal(new[] { "Copy.mdb/12/12", "Copy.mdb1/12/2" },
+                    Search(true, "زکوۃ").Select(hit => hit.Substring(0, hit.LastIndexOf('/'))).Where(hit => hit.StartsWith("Copy"))));
+            }
+            finally
+            {
+                removeFirst();
+                removeSecond();
+            }
         }
 
         [Fact]

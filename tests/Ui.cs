@@ -202,6 +202,27 @@ namespace BookReader.Tests
             return Main().ActiveMdiChild as frmBookViewer;
         }
 
+        /// <summary>
+        /// Adds a copy of Vol1.mdb, changed by sql, to the first category as the book fileName,
+        /// until the returned action takes it out again.
+        /// </summary>
+        public static Action AddBook(string fileName, string sql)
+        {
+            File.Copy(AppPath + "DataBase/Vol1.mdb", AppPath + "DataBase/" + fileName);
+            if (sql.Length > 0) Sqlite(fileName, sql);
+            Sqlite("Category.mdb", "INSERT INTO a25 SELECT MAX(a251) + 1, '" + fileName + "', '', '" + fileName + "', 1, 1 FROM a25;");
+            return () =>
+            {
+                Sqlite("Category.mdb", "DELETE FROM a25 WHERE a254 = '" + fileName + "';");
+                File.Delete(AppPath + "DataBase/" + fileName);
+            };
+        }
+
+        private static void Sqlite(string fileName, string sql)
+        {
+            Process.Start("sqlite3", "\"" + AppPath + "DataBase/" + fileName + "\" \"" + sql + "\"").WaitForExit();
+        }
+
         public static IEnumerable<TreeNode> Nodes(TreeNodeCollection nodes)
         {
             return nodes.Cast<TreeNode>().SelectMany(node => new[] { node }.Concat(Nodes(node.Nodes)));

@@ -41,11 +41,10 @@ namespace FatawaeRazaviya.BusinessFecade
                 + clsTables.CONTENTTOPICTEXT + " Where " + clsTables.CONTENTTEXT_PAGENO
                 + " = " + pContentPageNo + " Order By " + clsTables.CONTENTTOPIC_ID;
                 
-                // Assumes the page has at least one topic row; Rows[0] on an empty result throws.
                 Obj = SelectTable(strSelectText,"ContentText");
                 
                 // A page with no topic is filtered by its page number alone.
-                if (Obj.Rows[0][clsTables.CONTENTTOPIC_ID] == System.DBNull.Value)
+                if (Obj.Rows.Count == 0 || Obj.Rows[0][clsTables.CONTENTTOPIC_ID] == System.DBNull.Value)
                 {
                     strSelectText = " ctt." + clsTables.CONTENTTEXT_PAGENO + " = "
                         + pContentPageNo;

@@ -620,9 +620,9 @@ namespace FatawaeRazaviya.UserInterface
                     //Add Search Results in List
                     foreach (DataRow Dr in Dt.Rows)
                     {
-                        // The key is the book file name plus the page number, so each page of a
-                        // book is listed once. For example, "vol1" and page 12 give "vol112".
-                        if (!ObjHashTable.Contains(item.Name + Dr[clsTables.CONTENTTEXT_PAGENO]))
+                        // The key is the book file name, "|" and the page number, so each page of a
+                        // book is listed once. For example, "vol1" and page 12 give "vol1|12".
+                        if (!ObjHashTable.Contains(item.Name + "|" + Dr[clsTables.CONTENTTEXT_PAGENO]))
                         {
                             ListViewItem lvi = new ListViewItem();
                             // The serial number starts at 1 and continues across all books in this
@@ -650,7 +650,7 @@ namespace FatawaeRazaviya.UserInterface
                             lvi.SubItems.Add(Dr[clsTables.CONTENTTEXT_PAGENO].ToString());
                             lvi.Name = item.Name;
 
-                            ObjHashTable.Add(item.Name + Dr[clsTables.CONTENTTEXT_PAGENO].ToString(), item.Name);
+                            ObjHashTable.Add(item.Name + "|" + Dr[clsTables.CONTENTTEXT_PAGENO].ToString(), item.Name);
 
                             ObjfrmBookSearchViewer.lstVSearchResult.Items.Add(lvi);
                         }

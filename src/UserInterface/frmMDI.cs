@@ -836,7 +836,7 @@ namespace FatawaeRazaviya.UserInterface
                 if (((MenuItem)sender).Name.IndexOf("mnIBook") == 0)
                 {
                 // Tag holds the child form stored by ShowMDIChildForm. The utility windows are
-                // only brought forward, while any other form is maximized.
+                // only brought forward, while any other form is maximized and activated.
                 if (((Form)((MenuItem)sender).Tag).Equals(frmBooks.GetInstance(ObjclsConnection)) || ((Form)((MenuItem)sender).Tag).Equals(frmBookFontColor.GetInstance(ObjclsConnection)) || ((Form)((MenuItem)sender).Tag).Equals(frmSoftwares.GetInstance()))
                 {
                     ((Form)((MenuItem)sender).Tag).BringToFront();
@@ -844,6 +844,7 @@ namespace FatawaeRazaviya.UserInterface
                 else
                 {
                     ((Form)((MenuItem)sender).Tag).WindowState = FormWindowState.Maximized;
+                    ((Form)((MenuItem)sender).Tag).Activate();
                 }
 
                
@@ -945,12 +946,14 @@ namespace FatawaeRazaviya.UserInterface
                     // must stay the same in both places.
                     MenuItem mItem = new MenuItem("&" + clsParameters.mItBookCount + "    " + ChildForm.Text, new EventHandler(this.mItAddBook_Click));
                     mItem.Name = "mnIBook" +ChildForm.Name +clsParameters.mItBookCount;
-                    // If the generated key is already taken, the counter is bumped once more and
-                    // the key rebuilt. Only one retry is made.
-                    if (clsParameters.BookMenuItems.Contains(mItem.Name))
+                    // While the generated key is already taken, by an entry that kept its key when
+                    // it was renumbered, the key is rebuilt with the next number. The counter
+                    // itself stays the number of entries.
+                    int keyNo = clsParameters.mItBookCount;
+                    while (clsParameters.BookMenuItems.Contains(mItem.Name))
                     {
-                        clsParameters.mItBookCount = clsParameters.mItBookCount + 1;
-                        mItem.Name = "mnIBook" + ChildForm.Name + clsParameters.mItBookCount;
+                        keyNo = keyNo + 1;
+                        mItem.Name = "mnIBook" + ChildForm.Name + keyNo;
                     }
                     mItem.Tag = ChildForm;
                     this.ActiveBookMenuItem(mItem);

@@ -52,7 +52,7 @@ namespace FatawaeRazaviya.BusinessFecade.Classes
 
                 return dt;
             }
-            catch (Exception ex) { throw ex; }
+            catch (Exception ex) { ObjclsConnection.Connection_Close(); throw ex; }
 
         }
 
@@ -83,7 +83,7 @@ namespace FatawaeRazaviya.BusinessFecade.Classes
 
                 return i;
             }
-            catch (Exception ex) { throw ex; }
+            catch (Exception ex) { ObjclsConnection.Connection_Close(); throw ex; }
 
         }
     }

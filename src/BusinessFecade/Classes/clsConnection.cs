@@ -51,8 +51,8 @@ namespace FatawaeRazaviya.BusinessFecade.Classes
             if(!isConnectionOpen)
             {
                 mConnection.ConnectionString = ConnectionString;
-                isConnectionOpen = true;
                 mConnection.Open();
+                isConnectionOpen = true;
             }
         }
 
