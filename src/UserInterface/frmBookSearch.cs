@@ -17,7 +17,7 @@ namespace FatawaeRazaviya.UserInterface
         /// Only one search form exists at a time. Dispose sets this back to null, so the next
         /// GetInstance builds a fresh form.
         /// </summary>
-        static frmBookSearch ObjfrmBookSearchViewer = null;
+        static frmBookSearch ObjfrmBookSearch = null;
         static clsConnection ObjclsConnection = null;
 
         Hashtable contentText = new Hashtable();
@@ -44,12 +44,12 @@ namespace FatawaeRazaviya.UserInterface
         /// </summary>
         public static frmBookSearch GetInstance(clsConnection Obj)
         {
-            if (ObjfrmBookSearchViewer == null)
+            if (ObjfrmBookSearch == null)
             {
-                ObjfrmBookSearchViewer = new frmBookSearch();
+                ObjfrmBookSearch = new frmBookSearch();
                 ObjclsConnection = Obj;
             }
-            return ObjfrmBookSearchViewer;
+            return ObjfrmBookSearch;
         }
 
         #endregion
@@ -65,7 +65,7 @@ namespace FatawaeRazaviya.UserInterface
             // used when the entry was registered.
             frmMDI.GetInstance().DeleteBookMenuItem((MenuItem)clsParameters.BookMenuItems[AccessibleDescription]);
             // Clearing the singleton lets GetInstance create a new form after this one closes.
-            ObjfrmBookSearchViewer = null;
+            ObjfrmBookSearch = null;
         }
 
         # region Windows Form Designer generated code
@@ -433,7 +433,7 @@ namespace FatawaeRazaviya.UserInterface
             this.Name = "frmBookSearch";
             this.Text = "Search";
             this.Activated += new System.EventHandler(this.frmBookSearch_Activated);
-            this.Load += new System.EventHandler(this.frmBookSearchViewer_Load);
+            this.Load += new System.EventHandler(this.frmBookSearch_Load);
             this.pnlSearchArea.ResumeLayout(false);
             this.pnlSearchArea.PerformLayout();
             this.pnlBooks.ResumeLayout(false);
@@ -456,7 +456,7 @@ namespace FatawaeRazaviya.UserInterface
             }
         }
 
-        private void frmBookSearchViewer_Load(object sender, EventArgs e)
+        private void frmBookSearch_Load(object sender, EventArgs e)
         {
             #region Font Setting
 
