@@ -85,7 +85,7 @@ namespace FatawaeRazaviya.UserInterface
         private System.Windows.Forms.RadioButton rdbText;
         private System.Windows.Forms.CheckBox ckbSelectAll;
         private System.Windows.Forms.Panel pnlBooks;
-        private System.Windows.Forms.Label label3;
+        private System.Windows.Forms.Label lblSearchEnglish;
         private System.Windows.Forms.Label ttContent;
         private System.Windows.Forms.Label ttText;
         private System.Windows.Forms.Label ttSearch;
@@ -105,7 +105,7 @@ namespace FatawaeRazaviya.UserInterface
             this.pnlSearchArea = new System.Windows.Forms.Panel();
             this.lblHelpSearch = new System.Windows.Forms.Label();
             this.ttSearch = new System.Windows.Forms.Label();
-            this.label3 = new System.Windows.Forms.Label();
+            this.lblSearchEnglish = new System.Windows.Forms.Label();
             this.ttText = new System.Windows.Forms.Label();
             this.rdbTopic = new System.Windows.Forms.RadioButton();
             this.rdbText = new System.Windows.Forms.RadioButton();
@@ -175,7 +175,7 @@ namespace FatawaeRazaviya.UserInterface
             this.pnlSearchArea.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.pnlSearchArea.Controls.Add(this.lblHelpSearch);
             this.pnlSearchArea.Controls.Add(this.ttSearch);
-            this.pnlSearchArea.Controls.Add(this.label3);
+            this.pnlSearchArea.Controls.Add(this.lblSearchEnglish);
             this.pnlSearchArea.Controls.Add(this.ttText);
             this.pnlSearchArea.Controls.Add(this.rdbTopic);
             this.pnlSearchArea.Controls.Add(this.rdbText);
@@ -218,15 +218,15 @@ namespace FatawaeRazaviya.UserInterface
             this.ttSearch.TabIndex = 12;
             this.ttSearch.Text = "تلاش";
             // 
-            // label3
+            // lblSearchEnglish
             // 
-            this.label3.AutoSize = true;
-            this.label3.Font = new System.Drawing.Font("Times New Roman", 14.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label3.Location = new System.Drawing.Point(2, 28);
-            this.label3.Name = "label3";
-            this.label3.Size = new System.Drawing.Size(211, 21);
-            this.label3.TabIndex = 11;
-            this.label3.Text = "Enter Text here For Search";
+            this.lblSearchEnglish.AutoSize = true;
+            this.lblSearchEnglish.Font = new System.Drawing.Font("Times New Roman", 14.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblSearchEnglish.Location = new System.Drawing.Point(2, 28);
+            this.lblSearchEnglish.Name = "lblSearchEnglish";
+            this.lblSearchEnglish.Size = new System.Drawing.Size(211, 21);
+            this.lblSearchEnglish.TabIndex = 11;
+            this.lblSearchEnglish.Text = "Enter Text here For Search";
             // 
             // ttText
             // 

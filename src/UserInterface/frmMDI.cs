@@ -59,7 +59,7 @@ namespace FatawaeRazaviya.UserInterface
         private System.Windows.Forms.MenuItem mItPaste;
         private System.Windows.Forms.MenuItem mItSelectAll;
         private System.Windows.Forms.MenuItem mItSeparatorEdit;
-        private System.Windows.Forms.MenuItem menuItem1;
+        private System.Windows.Forms.MenuItem mItSeparatorHelp;
         private System.Windows.Forms.MenuItem mItDBEngine;
 		private System.ComponentModel.IContainer components = null;
 		
@@ -146,7 +146,7 @@ namespace FatawaeRazaviya.UserInterface
             this.ttAbout = new System.Windows.Forms.Label();
             this.ttHelp = new System.Windows.Forms.Label();
             this.ttSettings = new System.Windows.Forms.Label();
-            this.menuItem1 = new System.Windows.Forms.MenuItem();
+            this.mItSeparatorHelp = new System.Windows.Forms.MenuItem();
             this.mItDBEngine = new System.Windows.Forms.MenuItem();
             this.pnlTop.SuspendLayout();
             this.SuspendLayout();
@@ -254,7 +254,7 @@ namespace FatawaeRazaviya.UserInterface
             this.mItHelp.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
             this.mItHelpFile,
             this.mItAbout,
-            this.menuItem1,
+            this.mItSeparatorHelp,
             this.mItDBEngine});
             this.mItHelp.Text = "&Help";
             // 
@@ -630,10 +630,10 @@ namespace FatawaeRazaviya.UserInterface
             this.ttSettings.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.ttSettings.Visible = false;
             // 
-            // menuItem1
+            // mItSeparatorHelp
             // 
-            this.menuItem1.Index = 2;
-            this.menuItem1.Text = "-";
+            this.mItSeparatorHelp.Index = 2;
+            this.mItSeparatorHelp.Text = "-";
             // 
             // mItDBEngine
             // 
