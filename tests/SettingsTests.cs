@@ -76,7 +76,7 @@ namespace BookReader.Tests
                     saved.pArabicFontSize = "";
                     saved.pUrduFont = "DejaVu Sans";
                     saved.pUrduFontStyle = "Bold, Italic";
-                    saved.pUrducFontSize = "20";
+                    saved.pUrduFontSize = "20";
                     saved.pHashiyaFont = "Nur's Font";
                     saved.pHashiyaFontStyle = "Italic";
                     saved.pHashiyaFontSize = "11";

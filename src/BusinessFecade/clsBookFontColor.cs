@@ -28,7 +28,7 @@ namespace FatawaeRazaviya.BusinessFecade
         private String UrduColor;
         private String UrduFont;
         private String UrduFontStyle;
-        private String UrducFontSize;
+        private String UrduFontSize;
 
         private String TakhreejColor;
         private String TakhreejFont;
@@ -103,7 +103,7 @@ namespace FatawaeRazaviya.BusinessFecade
                 SqlText(pUrduColor)+"','"+
                 SqlText(pUrduFont)+"','"+
                 SqlText(pUrduFontStyle)+"','"+
-                SqlText(pUrducFontSize)+"','"+
+                SqlText(pUrduFontSize)+"','"+
                 SqlText(pTakhreejColor)+"','"+
                 SqlText(pTakhreejFont)+"','"+
                 SqlText(pTakhreejFontStyle)+"','"+
@@ -194,10 +194,10 @@ namespace FatawaeRazaviya.BusinessFecade
             set { UrduFontStyle = value; }
         }
 
-        public String pUrducFontSize
+        public String pUrduFontSize
         {
-            get { return UrducFontSize; }
-            set { UrducFontSize = value; }
+            get { return UrduFontSize; }
+            set { UrduFontSize = value; }
         }
 
         public String pTakhreejColor

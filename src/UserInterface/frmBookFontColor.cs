@@ -590,7 +590,7 @@ namespace FatawaeRazaviya.UserInterface
                 ObjclsBookFontColor.pUrduColor = ChosenColor(1);
                 ObjclsBookFontColor.pUrduFont = cmbUrduFont.Text;
                 ObjclsBookFontColor.pUrduFontStyle = cmbUrduFontStyle.Text;
-                ObjclsBookFontColor.pUrducFontSize = nudUrduFontSize.Value.ToString();
+                ObjclsBookFontColor.pUrduFontSize = nudUrduFontSize.Value.ToString();
 
                 ObjclsBookFontColor.pTakhreejColor = ChosenColor(2);
                 ObjclsBookFontColor.pTakhreejFont = cmbTakhreejFont.Text;

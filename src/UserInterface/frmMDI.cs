@@ -35,7 +35,7 @@ namespace FatawaeRazaviya.UserInterface
         private System.Windows.Forms.Panel pnlTop;
         private System.Windows.Forms.MenuItem mItShortCuts;
         private System.Windows.Forms.MenuItem mItFirst;
-        private System.Windows.Forms.MenuItem mItPrevios;
+        private System.Windows.Forms.MenuItem mItPrevious;
         private System.Windows.Forms.MenuItem mItNext;
         private System.Windows.Forms.MenuItem mItLast;
         private System.Windows.Forms.Label ttOpenBook;
@@ -121,7 +121,7 @@ namespace FatawaeRazaviya.UserInterface
             this.mItAbout = new System.Windows.Forms.MenuItem();
             this.mItShortCuts = new System.Windows.Forms.MenuItem();
             this.mItFirst = new System.Windows.Forms.MenuItem();
-            this.mItPrevios = new System.Windows.Forms.MenuItem();
+            this.mItPrevious = new System.Windows.Forms.MenuItem();
             this.mItNext = new System.Windows.Forms.MenuItem();
             this.mItLast = new System.Windows.Forms.MenuItem();
             this.mItWindow = new System.Windows.Forms.MenuItem();
@@ -276,7 +276,7 @@ namespace FatawaeRazaviya.UserInterface
             this.mItShortCuts.Index = 3;
             this.mItShortCuts.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
             this.mItFirst,
-            this.mItPrevios,
+            this.mItPrevious,
             this.mItNext,
             this.mItLast});
             this.mItShortCuts.Text = "Short Cuts";
@@ -290,13 +290,13 @@ namespace FatawaeRazaviya.UserInterface
             this.mItFirst.Text = "First";
             this.mItFirst.Click += new System.EventHandler(this.mItAddBook_Click);
             // 
-            // mItPrevios
+            // mItPrevious
             // 
-            this.mItPrevios.Index = 1;
-            this.mItPrevios.Name = "mItPrevios";
-            this.mItPrevios.Shortcut = System.Windows.Forms.Shortcut.AltLeftArrow;
-            this.mItPrevios.Text = "Previous";
-            this.mItPrevios.Click += new System.EventHandler(this.mItAddBook_Click);
+            this.mItPrevious.Index = 1;
+            this.mItPrevious.Name = "mItPrevious";
+            this.mItPrevious.Shortcut = System.Windows.Forms.Shortcut.AltLeftArrow;
+            this.mItPrevious.Text = "Previous";
+            this.mItPrevious.Click += new System.EventHandler(this.mItAddBook_Click);
             // 
             // mItNext
             // 
@@ -854,7 +854,7 @@ namespace FatawaeRazaviya.UserInterface
                     // Page codes passed to the viewer: 0 first, 1 previous, 2 next, 3 last.
                     this.GoToPageNo(0);
                 }
-            else if (sender.Equals(mItPrevios))
+            else if (sender.Equals(mItPrevious))
             {
                 this.GoToPageNo(1);
             }
