@@ -502,7 +502,7 @@ namespace FatawaeRazaviya.UserInterface
             {
                 // The category list starts hidden, so the first category's books are loaded up
                 // front. Tag holds the id as text, and int.Parse throws if it is not an integer.
-                LoadBooks((int.Parse(lstVCategory.Items[0].Tag.ToString())));
+                LoadBooks(int.Parse(lstVCategory.Items[0].Tag.ToString()));
             }
 
             #endregion
@@ -512,7 +512,7 @@ namespace FatawaeRazaviya.UserInterface
         {
             if (lstVCategory.SelectedItems.Count > 0)
             {
-                LoadBooks((int.Parse(lstVCategory.SelectedItems[0].Tag.ToString())));
+                LoadBooks(int.Parse(lstVCategory.SelectedItems[0].Tag.ToString()));
                 // The book list was just rebuilt with nothing checked, so the select-all box is
                 // reset to match.
                 ckbSelectAll.Checked = false;

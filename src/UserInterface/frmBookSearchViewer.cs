@@ -269,11 +269,11 @@ namespace FatawaeRazaviya.UserInterface
         {
             // Copy and Select All share this handler and are told apart by sender; Cut and Paste
             // are disabled and not wired.
-            if (((ToolStripMenuItem)sender).Equals(tsmItCopy))
+            if (sender.Equals(tsmItCopy))
             {
                 rtxtSearchResult.Copy();
             }
-            else if(((ToolStripMenuItem)sender).Equals(tsmItSelectAll))
+            else if(sender.Equals(tsmItSelectAll))
             {
                 rtxtSearchResult.SelectAll();
             }
@@ -281,7 +281,7 @@ namespace FatawaeRazaviya.UserInterface
 
         private void frmBookSearchViewer_Load(object sender, EventArgs e)
         {
-            lstVSearchResult.Font = new System.Drawing.Font(clsParameters.DefaultFontName, 14F); ;
+            lstVSearchResult.Font = new System.Drawing.Font(clsParameters.DefaultFontName, 14F);
         }
 
         private void lstVSearchResult_ItemSelectionChanged(object sender, ListViewItemSelectionChangedEventArgs e)
@@ -331,10 +331,9 @@ namespace FatawaeRazaviya.UserInterface
             //call method of patent class to read the value for text area
             clsParameters.getObject().FillTextArea(textData, rtxtSearchResult);
 
-            string[] searchKey = clsParameters.searchText;
             int searchTextLength = 0;
             int startIndex = 0;
-            foreach (string txt in searchKey)
+            foreach (string txt in clsParameters.searchText)
             {
 
                 // Blank or whitespace-only terms are skipped.

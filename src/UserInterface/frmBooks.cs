@@ -158,16 +158,16 @@ namespace FatawaeRazaviya.UserInterface
                 return;
             }
             // Get the bookshortname from the user selected tree node
-            object bookShortName = trvBooksView.SelectedNode.Name;
+            string bookShortName = trvBooksView.SelectedNode.Name;
             // Check if records not found in book table then it is tree node and
             // no need to search for the book
-            if ((bookShortName != null) && (bookShortName.ToString().Trim().Length > 0))
+            if ((bookShortName != null) && (bookShortName.Trim().Length > 0))
             {
                 // Check if last viewed page-number found in the bookTable otherwise, set it to 1
-                if (clsParameters.BookTable.Contains(clsParameters.KeyPageNo + bookShortName.ToString()))
+                if (clsParameters.BookTable.Contains(clsParameters.KeyPageNo + bookShortName))
                 {
                     // int.Parse throws if the stored value is not an integer.
-                    pageNo = int.Parse (clsParameters.BookTable[clsParameters.KeyPageNo + bookShortName.ToString()].ToString());
+                    pageNo = int.Parse (clsParameters.BookTable[clsParameters.KeyPageNo + bookShortName].ToString());
                 }
                 else
                 {
@@ -176,7 +176,7 @@ namespace FatawaeRazaviya.UserInterface
                     pageNo = 1;
                 }
                 // The node text is passed as the book title.
-                clsParameters.getObject().ShowfrmBookViewer(trvBooksView.SelectedNode.Text, bookShortName.ToString(), pageNo);
+                clsParameters.getObject().ShowfrmBookViewer(trvBooksView.SelectedNode.Text, bookShortName, pageNo);
             }     
 		}
 
